@@ -30,12 +30,16 @@ namespace Application.Tests
 			Directory.Delete(scratch, true);
 		}
 
+		static string Videos(string layout) {
+			return layout + "\\City Interactive\\The Royal Marines Commando\\Game\\videos";
+		}
+
 		static string Clip(string layout, string name) {
-			return layout + "\\City Interactive\\The Royal Marines Commando\\Game\\videos\\" + name + ".mpg";
+			return Videos(layout) + "\\" + name + ".mpg";
 		}
 
 		static void LayOut(string layout) {
-			Directory.CreateDirectory(layout + "\\City Interactive\\The Royal Marines Commando\\Game\\videos");
+			Directory.CreateDirectory(Videos(layout));
 			foreach (string name in Clips) {
 				File.WriteAllText(Clip(layout, name), "original " + name);
 			}
