@@ -239,17 +239,18 @@ namespace Application
 				// File number 1 is fixed. FilePut and FileClose below use the same number and must
 				// stay in step with it.
 				FileSystem.FileOpen(1, (Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + " (x86)\\City Interactive\\The Royal Marines Commando\\Game\\videos\\DrameVel.mpg"), OpenMode.Binary, OpenAccess.Default, OpenShare.Default, -1);
+				FileSystem.FilePut(1, b);
+				FileSystem.FileClose(1);
 			}
 
 			if (Directory.Exists(Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + "\\City Interactive\\The Royal Marines Commando\\Game\\videos")) {
 				FileSystem.FileOpen(1, (Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + "\\City Interactive\\The Royal Marines Commando\\Game\\videos\\DrameVel.mpg"), OpenMode.Binary, OpenAccess.Default, OpenShare.Default, -1);
+				// Writes the resource bytes in binary mode to the staging file just opened.
+				FileSystem.FilePut(1, b);
+				// Closing before the copies below flushes the staged file to disk, so FileCopy reads
+				// the complete clip.
+				FileSystem.FileClose(1);
 			}
-
-			// Writes the resource bytes in binary mode to whichever staging file was opened above.
-			FileSystem.FilePut(1, b);
-			// Closing before the copies below flushes the staged file to disk, so FileCopy reads
-			// the complete clip.
-			FileSystem.FileClose(1);
 
 			// The copies rely on the staging file written above. This must come after the backups,
 			// or the originals would be lost.

@@ -74,6 +74,12 @@ namespace Application.Tests
 			Assert.False(File.Exists(Clip(layout, "DrameVel")));
 		}
 
+		[Fact]
+		public void SkipWithoutTheGameFolderChangesNothing() {
+			Press("Button3");
+			Assert.Empty(Directory.GetFileSystemEntries("."));
+		}
+
 		[Theory]
 		[InlineData("")]
 		[InlineData(" (x86)")]
