@@ -22,10 +22,10 @@ namespace Application
 		Button _Button3;
 		Label _Label1;
 		/// <summary>
-		/// Set on each backup-and-replace run and kept afterwards. Only the FilePut call in that
-		/// handler reads it.
+		/// Set on each backup-and-replace run and kept afterwards. Only the FilePut calls in that
+		/// handler read it.
 		/// </summary>
-		private byte[] b;
+		private byte[] blankClip;
 
 		/// <summary>
 		/// The setter moves the Click handler from the old control to the new one. Because the old
@@ -234,19 +234,19 @@ namespace Application
 
 			// Raw bytes of the embedded clip. They are staged in a temporary file in the videos
 			// folder, and that single file is copied over every clip.
-			b = My.Resources.Resources.intro;
+			blankClip = My.Resources.Resources.intro;
 			if (Directory.Exists(Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + " (x86)\\City Interactive\\The Royal Marines Commando\\Game\\videos")) {
 				// File number 1 is fixed. FilePut and FileClose below use the same number and must
 				// stay in step with it.
 				FileSystem.FileOpen(1, (Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + " (x86)\\City Interactive\\The Royal Marines Commando\\Game\\videos\\DrameVel.mpg"), OpenMode.Binary, OpenAccess.Default, OpenShare.Default, -1);
-				FileSystem.FilePut(1, b);
+				FileSystem.FilePut(1, blankClip);
 				FileSystem.FileClose(1);
 			}
 
 			if (Directory.Exists(Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + "\\City Interactive\\The Royal Marines Commando\\Game\\videos")) {
 				FileSystem.FileOpen(1, (Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + "\\City Interactive\\The Royal Marines Commando\\Game\\videos\\DrameVel.mpg"), OpenMode.Binary, OpenAccess.Default, OpenShare.Default, -1);
 				// Writes the resource bytes in binary mode to the staging file just opened.
-				FileSystem.FilePut(1, b);
+				FileSystem.FilePut(1, blankClip);
 				// Closing before the copies below flushes the staged file to disk, so FileCopy reads
 				// the complete clip.
 				FileSystem.FileClose(1);
