@@ -39,16 +39,15 @@ namespace Application
 			// properties run one at a time.
 			[MethodImpl(MethodImplOptions.Synchronized), System.Diagnostics.DebuggerNonUserCode()]
 			set {
-				// Each cast creates a new delegate, but removal still works because delegates to
-				// the same method on the same target compare equal.
-				EventHandler val1 = (EventHandler)Button1_Click;
+				// Each use of Button1_Click creates a new delegate, but removal still works because
+				// delegates to the same method on the same target compare equal.
 				if (this._Button1 != null) {
-					this._Button1.Click -= val1;
+					this._Button1.Click -= Button1_Click;
 				}
 				this._Button1 = value;
 				// A null value only detaches the handler, leaving the property with no control.
 				if (this._Button1 != null) {
-					this._Button1.Click += val1;
+					this._Button1.Click += Button1_Click;
 				}
 			}
 		}
@@ -59,13 +58,12 @@ namespace Application
 			[MethodImpl(MethodImplOptions.Synchronized), System.Diagnostics.DebuggerNonUserCode()]
 			set {
 				// Button2 is wired to Button2_Click, which exits the program.
-				EventHandler val1 = (EventHandler)Button2_Click;
 				if (this._Button2 != null) {
-					this._Button2.Click -= val1;
+					this._Button2.Click -= Button2_Click;
 				}
 				this._Button2 = value;
 				if (this._Button2 != null) {
-					this._Button2.Click += val1;
+					this._Button2.Click += Button2_Click;
 				}
 			}
 		}
@@ -76,13 +74,12 @@ namespace Application
 			[MethodImpl(MethodImplOptions.Synchronized), System.Diagnostics.DebuggerNonUserCode()]
 			set {
 				// Button3 is wired to Button3_Click, the backup-and-replace handler.
-				EventHandler val1 = (EventHandler)Button3_Click;
 				if (this._Button3 != null) {
-					this._Button3.Click -= val1;
+					this._Button3.Click -= Button3_Click;
 				}
 				this._Button3 = value;
 				if (this._Button3 != null) {
-					this._Button3.Click += val1;
+					this._Button3.Click += Button3_Click;
 				}
 			}
 		}
