@@ -100,9 +100,9 @@ namespace Application
 		/// FileLen throws when the path does not exist, so any exception means "missing". A path
 		/// that exists but cannot be read also reports false.
 		/// </summary>
-		bool FileExist(string File) {
+		bool FileExist(string path) {
 			try {
-				FileSystem.FileLen(File);
+				FileSystem.FileLen(path);
 				return true;
 			} catch (Exception) {
 				return false;
